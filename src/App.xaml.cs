@@ -1,0 +1,11 @@
+using System.Net.Sockets;
+
+namespace ProjectorNetworkSetupSoftware
+{
+	/// <summary>
+	/// Interaction logic for App.xaml
+	/// </summary>
+	public partial class App
+	{
+	}
+}
